@@ -1,0 +1,7 @@
+namespace Mellaria.SAF.SAFKMDINFExpNET.My
+{
+    
+    internal class MyApplication : Microsoft.VisualBasic.ApplicationServices.ApplicationBase
+    {
+    }
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using SAFTypeLib;
+using Mellaria.SAF.ServFunctions;
+
+namespace Mellaria.SAF.SAFKMDINFExpNET
+{
+    [StandardModule]
+    [OptionText]
+    internal sealed class UIStrings
+    {
+
+        /// <summary>
+        /// Rows are indexed by safStrings and columns by the SAFLanguageEnum value. Only columns 3
+        /// to 5 are filled, with 3 as the English fallback.
+        /// </summary>
+        private static string[,] strArray;
+
+        public static void LoadSAFStrings()
+        {
+            // Ten rows cover safStrings up to str_Last, which is 9. Adding enum members past that
+            // needs a larger first dimension.
+            strArray = new string[10, 6];
+
+            UIStrings.safStrings strID = UIStrings.safStrings.strKMDFileMask;
+            string StrEng = "KMD INF File (*%s.csv)|*%s.csv";
+            string strEst = "KMD INF andmed (*%s.csv)|*%s.csv";
+            string strRus = "";
+            // Map strings to the array, English is assigned if Estonian and Russian are missing
+
+            UIStrings.safStrings strID_1 = strID;
+            string StrEng_1 = StrEng;
+            string strEst_1 = strEst;
+            string strRus_1 = strRus;
+
+            Map_Str(ref strID_1, ref StrEng_1, ref strEst_1, ref strRus_1);
+            strID = UIStrings.safStrings.msg_ExpRecError;
+            strRus_1 = "Record export errors";
+            strEst_1 = "Vead kirjete ekspordil";
+            StrEng_1 = "";
+            // In this and the following calls, the first text argument fills column 3, the
+            // fallback column, and the empty last argument makes column 5 copy it.
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            strID = UIStrings.safStrings.msg_ExSuccess;
+            strRus_1 = "Data exported successfully";
+            strEst_1 = "Andmete eksport lõppes edukalt";
+            StrEng_1 = "";
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            strID = UIStrings.safStrings.str_cmdSaveToFile;
+            strRus_1 = "Save to File...";
+            strEst_1 = "Salvesta faili...";
+            StrEng_1 = "";
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            strID = UIStrings.safStrings.str_cmdClose;
+            strRus_1 = "Close";
+            strEst_1 = "Sulge";
+            StrEng_1 = "";
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            strID = UIStrings.safStrings.str_OverwriteFile;
+            strRus_1 = "File already exists. Overwrite?";
+            strEst_1 = "Selline fail on juba olemas, kas kirjutada üle?";
+            StrEng_1 = "";
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            strID = UIStrings.safStrings.str_msgTaxRate_Comment;
+            strRus_1 = "Tax Rate Must Be Filled!";
+            strEst_1 = "Maksumäär peab olema täidetud!";
+            StrEng_1 = "";
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            strID = UIStrings.safStrings.str_msgCompanyRegNo;
+            strRus_1 = "Company Register Must Be Filled!";
+            strEst_1 = "Registri- või isikukood peab olema täidetud!";
+            StrEng_1 = "";
+            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+        }
+
+        public static string SStr(safStrings sID, params object[] Params)
+        {
+            string rslt = "";
+
+            // The sentinels str_First and str_Last, and anything outside them, yield an empty
+            // string.
+            if (sID > safStrings.str_First && sID < safStrings.str_Last)
+            {
+                // Any language outside 3 to 5, or a blank entry, falls back to column 3.
+                if ((int)SAFServFunctions.SAFLang >= 3 && (int)SAFServFunctions.SAFLang <= 5)
+                {
+                    rslt = strArray[(int)sID, (int)SAFServFunctions.SAFLang];
+                }
+                if (Strings.Len(rslt) == 0)
+                {
+                    rslt = strArray[(int)sID, 3];
+                }
+
+                // With no parameters, "%s" markers are left in the text as they are.
+                if (Information.UBound(Params) >= 0)
+                {
+                    int i;
+                    // Text pieces and parameters are interleaved. For "a%sb%sc" with one parameter
+                    // "X", the result is "aXbc", because extra markers become empty. Extra
+                    // parameters are appended at the end.
+                    string[] Parts = Strings.Split(rslt, "%s", -1, CompareMethod.Text);
+                    rslt = "";
+
+                    var end = Information.UBound(Params);
+                    if (Information.UBound(Parts) > end)
+                    {
+                        end = Information.UBound(Parts);
+                    }
+
+                    for (i = 0; i <= end; i++)
+                    {
+                        if (i <= Information.UBound(Parts))
+                        {
+                            rslt += Parts[i];
+                        }
+                        if (i <= Information.UBound(Params))
+                        {
+                            rslt += Convert.ToString(RuntimeHelpers.GetObjectValue(Params[i]));
+                        }
+                    }
+                }
+
+            }
+            else
+            {
+                rslt = "";
+            }
+
+            return rslt;
+        }
+
+        private static void Map_Str(ref safStrings sID, ref string s_Eng, ref string s_Est, [Optional, DefaultParameterValue("")] ref string s_Rus)
+        {
+            UIStrings.strArray[(int)sID, 3] = s_Eng;
+
+            // An empty Estonian or Russian text falls back to the first text argument, so those
+            // columns are never blank unless that argument is also blank.
+            UIStrings.strArray[(int)sID, 4] = Strings.Len(s_Est) > 0 ? s_Est : s_Eng;
+
+            UIStrings.strArray[(int)sID, 5] = Strings.Len(s_Rus) > 0 ? s_Rus : s_Eng;
+        }
+
+        public enum safStrings
+        {
+            str_First = 0,
+            strKMDFileMask,
+            msg_ExpRecError,
+            msg_ExSuccess,
+            str_cmdSaveToFile,
+            str_cmdClose,
+            str_OverwriteFile,
+            str_msgTaxRate_Comment,
+            str_msgCompanyRegNo,
+            str_Last
+        }
+
+    }
+}
