@@ -30,50 +30,44 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
             string strEst = "KMD INF andmed (*%s.csv)|*%s.csv";
             string strRus = "";
             // Map strings to the array, English is assigned if Estonian and Russian are missing
-
-            UIStrings.safStrings strID_1 = strID;
-            string StrEng_1 = StrEng;
-            string strEst_1 = strEst;
-            string strRus_1 = strRus;
-
-            Map_Str(ref strID_1, ref StrEng_1, ref strEst_1, ref strRus_1);
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.msg_ExpRecError;
-            strRus_1 = "Record export errors";
-            strEst_1 = "Vead kirjete ekspordil";
-            StrEng_1 = "";
+            StrEng = "Record export errors";
+            strEst = "Vead kirjete ekspordil";
+            strRus = "";
             // In this and the following calls, the first text argument fills column 3, the
             // fallback column, and the empty last argument makes column 5 copy it.
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.msg_ExSuccess;
-            strRus_1 = "Data exported successfully";
-            strEst_1 = "Andmete eksport lõppes edukalt";
-            StrEng_1 = "";
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            StrEng = "Data exported successfully";
+            strEst = "Andmete eksport lõppes edukalt";
+            strRus = "";
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.str_cmdSaveToFile;
-            strRus_1 = "Save to File...";
-            strEst_1 = "Salvesta faili...";
-            StrEng_1 = "";
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            StrEng = "Save to File...";
+            strEst = "Salvesta faili...";
+            strRus = "";
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.str_cmdClose;
-            strRus_1 = "Close";
-            strEst_1 = "Sulge";
-            StrEng_1 = "";
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            StrEng = "Close";
+            strEst = "Sulge";
+            strRus = "";
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.str_OverwriteFile;
-            strRus_1 = "File already exists. Overwrite?";
-            strEst_1 = "Selline fail on juba olemas, kas kirjutada üle?";
-            StrEng_1 = "";
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            StrEng = "File already exists. Overwrite?";
+            strEst = "Selline fail on juba olemas, kas kirjutada üle?";
+            strRus = "";
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.str_msgTaxRate_Comment;
-            strRus_1 = "Tax Rate Must Be Filled!";
-            strEst_1 = "Maksumäär peab olema täidetud!";
-            StrEng_1 = "";
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            StrEng = "Tax Rate Must Be Filled!";
+            strEst = "Maksumäär peab olema täidetud!";
+            strRus = "";
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
             strID = UIStrings.safStrings.str_msgCompanyRegNo;
-            strRus_1 = "Company Register Must Be Filled!";
-            strEst_1 = "Registri- või isikukood peab olema täidetud!";
-            StrEng_1 = "";
-            Map_Str(ref strID, ref strRus_1, ref strEst_1, ref StrEng_1);
+            StrEng = "Company Register Must Be Filled!";
+            strEst = "Registri- või isikukood peab olema täidetud!";
+            strRus = "";
+            Map_Str(ref strID, ref StrEng, ref strEst, ref strRus);
         }
 
         public static string SStr(safStrings sID, params object[] Params)
