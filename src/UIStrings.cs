@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -79,13 +78,13 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
             if (sID > safStrings.str_First && sID < safStrings.str_Last)
             {
                 // Any language outside 3 to 5, or a blank entry, falls back to column 3.
-                if ((int)SAFServFunctions.SAFLang >= 3 && (int)SAFServFunctions.SAFLang <= 5)
+                if (SAFServFunctions.SAFLang >= SAFLanguageEnum.safEnglish && SAFServFunctions.SAFLang <= SAFLanguageEnum.safRussian)
                 {
                     rslt = strArray[(int)sID, (int)SAFServFunctions.SAFLang];
                 }
                 if (Strings.Len(rslt) == 0)
                 {
-                    rslt = strArray[(int)sID, 3];
+                    rslt = strArray[(int)sID, (int)SAFLanguageEnum.safEnglish];
                 }
 
                 // With no parameters, "%s" markers are left in the text as they are.
@@ -112,7 +111,7 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
                         }
                         if (i <= Information.UBound(Params))
                         {
-                            rslt += Convert.ToString(RuntimeHelpers.GetObjectValue(Params[i]));
+                            rslt += Convert.ToString(Params[i]);
                         }
                     }
                 }
@@ -128,13 +127,13 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
 
         private static void Map_Str(ref safStrings sID, ref string s_Eng, ref string s_Est, [Optional, DefaultParameterValue("")] ref string s_Rus)
         {
-            UIStrings.strArray[(int)sID, 3] = s_Eng;
+            strArray[(int)sID, (int)SAFLanguageEnum.safEnglish] = s_Eng;
 
             // An empty Estonian or Russian text falls back to the first text argument, so those
             // columns are never blank unless that argument is also blank.
-            UIStrings.strArray[(int)sID, 4] = Strings.Len(s_Est) > 0 ? s_Est : s_Eng;
+            strArray[(int)sID, (int)SAFLanguageEnum.safEstonian] = Strings.Len(s_Est) > 0 ? s_Est : s_Eng;
 
-            UIStrings.strArray[(int)sID, 5] = Strings.Len(s_Rus) > 0 ? s_Rus : s_Eng;
+            strArray[(int)sID, (int)SAFLanguageEnum.safRussian] = Strings.Len(s_Rus) > 0 ? s_Rus : s_Eng;
         }
 
         public enum safStrings
