@@ -19,7 +19,7 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
         /// Seeds the "FileMask" property with the localized mask. Both "%s" markers become empty
         /// strings, so the mask becomes "KMD INF File (*.csv)|*.csv" in English.
         /// </summary>
-        private void Class_Initialize_Renamed()
+        private void Class_Initialize()
         {
             mProperties = VB6Helper.VB6Helper.CreateParams6();
             // Two empty arguments are passed so that both "%s" placeholders in the mask are
@@ -29,10 +29,10 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
 
         public KMDInfExp()
         {
-            Class_Initialize_Renamed();
+            Class_Initialize();
         }
 
-        private void Class_Terminate_Renamed()
+        private void Class_Terminate()
         {
             mProperties = null;
         }
