@@ -17,7 +17,7 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
             UIStrings.LoadSAFStrings();
         }
 
-        ISAFImportExportNET ISAFPluginNET.CreatePlugin(string Name, SAFLanguageEnum Language = SAFLanguageEnum.safEnglish)
+        ISAFImportExportNET ISAFPluginNET.CreatePlugin(string Name, SAFLanguageEnum Language)
         {
             ISAFImportExportNET rslt = null;
             // The language is stored globally before the plugin is built, because the KMDInfExp
@@ -42,25 +42,22 @@ namespace Mellaria.SAF.SAFKMDINFExpNET
 
             item = new PluginTypeInfoNET();
 
-            {
-                var withBlock = item;
-                // ClassToReplace names the class this plugin stands in for. ClassName and
-                // CreatePlugin's name check use different spellings, so keep both in step if
-                // either changes.
-                withBlock.ClassName = "SAFKMDINFExpNET.KMDINFExport";
-                withBlock.ClassToReplace = "SAFImpExp.KMDINFExport";
-                withBlock.PluginType = SAFPluginTypeEnum.spiImpExp2;
+            // ClassToReplace names the class this plugin stands in for. ClassName and
+            // CreatePlugin's name check use different spellings, so keep both in step if
+            // either changes.
+            item.ClassName = "SAFKMDINFExpNET.KMDINFExport";
+            item.ClassToReplace = "SAFImpExp.KMDINFExport";
+            item.PluginType = SAFPluginTypeEnum.spiImpExp2;
 
-                withBlock.SupportedSAFTypes = new HashSet<string>();
-                // Offered only for the "VPIKMDInf" data type.
-                withBlock.SupportedSAFTypes.Add("VPIKMDInf");
+            item.SupportedSAFTypes = new HashSet<string>();
+            // Offered only for the "VPIKMDInf" data type.
+            item.SupportedSAFTypes.Add("VPIKMDInf");
 
-                withBlock.Description = new Dictionary<SAFLanguageEnum, string>();
-                // Each language needs its own entry. The Russian entry reuses the English text.
-                withBlock.Description.Add(SAFLanguageEnum.safEnglish, "KMD INF export (CSV)");
-                withBlock.Description.Add(SAFLanguageEnum.safEstonian, "KMD INF eksport (CSV)");
-                withBlock.Description.Add(SAFLanguageEnum.safRussian, "KMD INF export (CSV)");
-            }
+            item.Description = new Dictionary<SAFLanguageEnum, string>();
+            // Each language needs its own entry. The Russian entry reuses the English text.
+            item.Description.Add(SAFLanguageEnum.safEnglish, "KMD INF export (CSV)");
+            item.Description.Add(SAFLanguageEnum.safEstonian, "KMD INF eksport (CSV)");
+            item.Description.Add(SAFLanguageEnum.safRussian, "KMD INF export (CSV)");
 
             rslt.Add(item);
 
